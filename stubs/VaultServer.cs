@@ -49,9 +49,7 @@ public class VaultServer
 		return new XmlSerializer(type, null, new Type[0], new XmlRootAttribute(name.LocalName), name.NamespaceName);
 	}
 
-	/// <summary>
-	/// Adds the next version of the vault file strName, created now by strUser.
-	/// </summary>
+	// Adds the next version of vault file strName, created now by strUser.
 	public File AddFile(String strName, String strUser, byte[] contents)
 	{
 		File first = mFiles.Find(f => f.Name == strName);

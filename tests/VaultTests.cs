@@ -48,7 +48,7 @@ public class VaultTests
 			new object[] { mHistory.NumFiles(), second.mFile.VerNum, second.GetCheckoutUserName(), second.mLocalFilename, second.mFolder, second.mStatus, mHistory.GetVaultFile(2) });
 		DocumentService docSvc = GALVEFENProviderWrapper.GetGALVEFENProviderWrapper().GetDocumentService();
 		docSvc.Url = "http://localhost:1/";
-		Assert.False(mHistory.BuildHistory(VFile) || mHistory.NumFiles() > 0);
+		Assert.False(mHistory.BuildHistory(null) || mHistory.NumFiles() > 0 || mHistory.BuildHistory(VFile) || mHistory.NumFiles() > 0);
 		Assert.Contains(Assert.ThrowsAny<Exception>(() => docSvc.GetFilesByMasterId(1)).Message, mStatus.ToString());
 		docSvc.Url = new DocumentService().Url;
 	}

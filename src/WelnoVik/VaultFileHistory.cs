@@ -38,11 +38,11 @@ namespace WelnoVik
 		{
 			// Kept even when the lookup is skipped or fails, so later calls still see this file.
 			mVaultFile = VFile;
+			// Cleared first so a skipped or failed lookup leaves no earlier file's versions.
+			mFiles = null;
 			if ((VFile != null) && (VFile.mFile != null))
 			{
 				VaultDocumentService.DocumentService docSvc = GALVEFENProviderWrapper.GetGALVEFENProviderWrapper().GetDocumentService();
-				// Cleared first so a failed lookup leaves no versions of an earlier file.
-				mFiles = null;
 				try
 				{
 					mFiles = docSvc.GetFilesByMasterId(mVaultFile.mFile.MasterId);
