@@ -61,19 +61,17 @@ namespace WelnoVik
 
 		public String GetModifiedDate()
 		{
-			VaultDocumentService.File file;
-			DateTime date = new DateTime( );
+			DateTime date;
 
-			file = mFile;
 			// A checked-in file reports its check-in date; a checked-out one reports its creation
 			// date instead. Throws if mFile is null.
-			if (!file.CheckedOut)
+			if (!mFile.CheckedOut)
 			{
-				date = file.CkInDate;
+				date = mFile.CkInDate;
 			}
 			else
 			{
-				date = file.CreateDate;
+				date = mFile.CreateDate;
 			}
 
 			return date.ToShortDateString() + " " + date.ToLongTimeString();
@@ -81,17 +79,15 @@ namespace WelnoVik
 
 		public long GetModifiedDateInt64()
 		{
-			VaultDocumentService.File file;
-			DateTime date = new DateTime( );
+			DateTime date;
 
-			file = mFile;
-			if (!file.CheckedOut)
+			if (!mFile.CheckedOut)
 			{
-				date = file.CkInDate;
+				date = mFile.CkInDate;
 			}
 			else
 			{
-				date = file.CreateDate;
+				date = mFile.CreateDate;
 			}
 
 			// Same date rule as GetModifiedDate, as 100-nanosecond ticks since 1601 UTC so values
